@@ -11,7 +11,7 @@ try
     Console.WriteLine($"time_t: {Module1.DateTimeToTime_t(DateTime.Parse(args[4]))}");
     Console.WriteLine($"severity: {Module1.KscEventSeverityToSeverityValue(Enum.Parse<KscEventSeverity>(args[5]))}");
 }
-catch (ArgumentException e)
+catch (Exception e) when (e is ArgumentException or FormatException or OverflowException or IndexOutOfRangeException)
 {
     Console.WriteLine(e.Message);
     return 1;

@@ -61,4 +61,12 @@ public class Module1Tests
         Assert.Equal(4, Module1.KscEventSeverityToSeverityValue(KscEventSeverity.Critical));
         Assert.Throws<ArgumentOutOfRangeException>(() => Module1.KscEventSeverityToSeverityValue((KscEventSeverity)3));
     }
+
+    [Fact]
+    public void ExampleReportsBadArguments()
+    {
+        var main = System.Reflection.Assembly.Load("Example").EntryPoint!;
+        Assert.Equal(1, main.Invoke(null, new object[] { new[] { "5" } }));
+        Assert.Equal(1, main.Invoke(null, new object[] { new[] { "5", "Account", "Suspended", "RevokedLicense", "not a date", "Warning" } }));
+    }
 }
