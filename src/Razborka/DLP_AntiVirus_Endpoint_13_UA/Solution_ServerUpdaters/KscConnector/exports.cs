@@ -143,9 +143,7 @@ internal class Module1
     //     Seconds.
     internal static int DateTimeToTime_t(DateTime date)
     {
-        DateTime dateTime = new DateTime(1970, 1, 1);
-        TimeSpan timeSpan = date.ToUniversalTime() - dateTime;
-        return (int)timeSpan.TotalSeconds;
+        return (int)(date.ToUniversalTime() - DateTime.UnixEpoch).TotalSeconds;
     }
 
     internal static int KscEventSeverityToSeverityValue(KscEventSeverity severity)
